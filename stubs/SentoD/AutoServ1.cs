@@ -59,9 +59,13 @@ namespace SentoD
         {
             Connect(port, speed);
             if (open != null)
+            {
                 return Error("открыт документ");
+            }
             if (type == "1" && !shiftOpen)
+            {
                 return Error("смена не открыта");
+            }
             string str = "продажи " + Money(sales) + ", возвраты " + Money(returns) + ", в кассе " + Money(drawer);
             if (type == "1")
             {
@@ -79,18 +83,26 @@ namespace SentoD
             if (code == "0")
             {
                 if (shiftOpen)
+                {
                     return Error("смена уже открыта");
+                }
                 shiftOpen = true;
                 drawer += sum;
             }
             else if (!shiftOpen)
+            {
                 return Error("смена не открыта");
+            }
             else if (code == "1")
+            {
                 drawer += sum;
+            }
             else if (code == "2")
             {
                 if (sum > drawer)
+                {
                     return Error("в кассе недостаточно наличных");
+                }
                 drawer -= sum;
             }
             return "в кассе " + Money(drawer);
@@ -101,7 +113,9 @@ namespace SentoD
             Connect(port, speed);
             string refusal = Begin(SaleKind);
             if (refusal != null)
+            {
                 return refusal;
+            }
             open.LastItem = Round(Number(quantity) * Number(price) / 1000m);
             open.Sum += open.LastItem;
             return "сумма чека " + Money(open.Sum);
@@ -111,7 +125,9 @@ namespace SentoD
         {
             Connect(port, speed);
             if (open == null || open.Kind != SaleKind)
+            {
                 return Error("чек продажи не открыт");
+            }
             // "5" takes the percent off the last item, "6" off the receipt's sum so far.
             open.Sum -= Round((type == "5" ? open.LastItem : open.Sum) * Number(percent) / 10000m);
             return "сумма чека " + Money(open.Sum);
@@ -121,7 +137,9 @@ namespace SentoD
         {
             Connect(port, speed);
             if (open == null || open.Kind == TextKind)
+            {
                 return Error("чек не открыт");
+            }
             open.Lines++;
             return "строк в чеке " + open.Lines;
         }
@@ -130,10 +148,14 @@ namespace SentoD
         {
             Connect(port, speed);
             if (open == null || open.Kind == TextKind)
+            {
                 return Error("чек не открыт");
+            }
             long paid = Number(pay1) + Number(pay2) + Number(pay3) + Number(pay4) + Number(pay5);
             if (open.Kind == SaleKind && paid < open.Sum)
+            {
                 return Error("оплата меньше суммы чека");
+            }
             Document doc = open;
             open = null;
             closed[doc.Number] = doc;
@@ -147,7 +169,9 @@ namespace SentoD
             Connect(port, speed);
             string refusal = Begin(ReturnKind);
             if (refusal != null)
+            {
                 return refusal;
+            }
             open.Sum += Number(amount);
             return "сумма возврата " + Money(open.Sum);
         }
@@ -156,7 +180,9 @@ namespace SentoD
         {
             Connect(port, speed);
             if (open == null)
+            {
                 return Error("документ не открыт");
+            }
             int number = open.Number;
             open = null;
             return "документ №" + number + " отменен";
@@ -168,7 +194,9 @@ namespace SentoD
             int num;
             Document doc;
             if (!int.TryParse(number, out num) || !closed.TryGetValue(num, out doc))
+            {
                 return Error("нет закрытого чека №" + number);
+            }
             closed.Remove(num);
             Apply(doc, -1);
             return doc.Kind + " №" + num + " аннулирован, сумма " + Money(doc.Sum);
@@ -181,16 +209,24 @@ namespace SentoD
             if (kind == "0")
             {
                 if (open != null)
+                {
                     return Error("открыт документ");
+                }
                 open = new Document { Kind = TextKind, Number = ++lastNumber };
             }
             else if (open == null || open.Kind != TextKind)
+            {
                 return Error("нефискальный документ не открыт");
+            }
             Document doc = open;
             if (kind == "1")
+            {
                 doc.Lines++;
+            }
             else if (kind == "6")
+            {
                 open = null;
+            }
             return TextKind + " №" + doc.Number + ", строк " + doc.Lines;
         }
 
@@ -199,7 +235,9 @@ namespace SentoD
             Connect(port, speed);
             string str = shiftOpen ? "смена открыта" : "смена закрыта";
             if (open == null)
+            {
                 return str + ", документ не открыт";
+            }
             return str + ", открыт " + open.Kind + " №" + open.Number + ", сумма " + Money(open.Sum);
         }
 
@@ -210,7 +248,9 @@ namespace SentoD
         {
             int num;
             if (!int.TryParse(port, out num) || num < 1 || !int.TryParse(speed, out num) || Array.IndexOf(Speeds, num) < 0)
+            {
                 throw new IOException("Нет связи с принтером: COM" + port + ", " + speed);
+            }
         }
 
         /// <summary>
@@ -220,11 +260,17 @@ namespace SentoD
         private string Begin(string kind)
         {
             if (!shiftOpen)
+            {
                 return Error("смена не открыта");
+            }
             if (open == null)
+            {
                 open = new Document { Kind = kind, Number = ++lastNumber };
+            }
             else if (open.Kind != kind)
+            {
                 return Error("открыт " + open.Kind);
+            }
             return null;
         }
 

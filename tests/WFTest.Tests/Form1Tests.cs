@@ -28,7 +28,9 @@ namespace WFTest.Tests
         private string[] Click(params string[] buttons)
         {
             foreach (string name in buttons)
+            {
                 ((Button)form.Controls[name]).PerformClick();
+            }
             return ((ListBox)form.Controls["listBox1"]).Items.Cast<string>().ToArray();
         }
 
