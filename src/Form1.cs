@@ -34,7 +34,7 @@ namespace WFTest
                 // The third argument picks the report. This button sends "2" and the Z button
                 // sends "1".
                 string str = Printer.Report(Port.Text, Speed.Text, "2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "X - отчет: " + str);
                 
                 indList++;
@@ -52,7 +52,7 @@ namespace WFTest
             try
             {
                 string str = Printer.Report(Port.Text, Speed.Text, "1").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Z - отчет: " + str);
                 
                 indList++;
@@ -87,7 +87,7 @@ namespace WFTest
             try
             {
                 string str = Printer.Cash(Port.Text, Speed.Text, "2", "122").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Изятие: " + str);
                 indList++;
             }
@@ -109,88 +109,88 @@ namespace WFTest
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "33333", "A", "132", "3303", "АПТЕКАРЬ БАЛЬЗАМВОССТАНОВЛЕНИЕ ДЛЯ").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 // This discount uses "5" and is sent right after the first item. The later one
                 // uses "6" and comes after the last item.
                 str = Printer.Discount(Port.Text, Speed.Text,"5","1000").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Скидка: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "44444", "A", "100", "5000", "АПТЕКАРЬ БАЛЬЗАМВОССТАНОВЛЕНИЕ ДЛЕ").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 // The same item is sent seven times in a row. Each is a separate call with its own
                 // log entry.
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
                 str = Printer.Discount(Port.Text, Speed.Text, "6", "1000").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Скидка: " + str);
                 indList++;
 
                 // Non-fiscal lines come after the last discount and before Close.
                 str = Printer.TextF(Port.Text, Speed.Text, "нефискальная строка в чеке 1").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 str = Printer.TextF(Port.Text, Speed.Text, "нефискальная строка в чеке 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 str = Printer.TextF(Port.Text, Speed.Text, "нефискальная строка в чеке 3").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 // Close is the last call, so a failure at any earlier step means it is never sent.
                 str = Printer.Close(Port.Text, Speed.Text, "10000", "0", "0", "0", "0").ToString(); 
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Закрытие чека: " + str);
                 indList++;
             }
@@ -208,14 +208,14 @@ namespace WFTest
                 // The return and its Close go out in one click. If Return throws, Close is not
                 // sent.
                 str = Printer.Return(Port.Text, Speed.Text, "11111", "1000").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Возврат позиция: " + str);
                 indList++;
 
                 // Unlike the sale's Close, the last four arguments here are empty strings rather
                 // than "0".
                 str = Printer.Close(Port.Text, Speed.Text, "132", "", "", "", "").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Возврат закрытие: " + str);
                 indList++;
             }
@@ -233,7 +233,7 @@ namespace WFTest
                 // This sends one item and no Close, unlike the sale button. Finishing or
                 // cancelling the document is left to other buttons.
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "11111", "A", "132", "3303", "Test Товар").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Открыть чек: " + str);
                 indList++;
             }
@@ -249,7 +249,7 @@ namespace WFTest
             try
             {
                 str = Printer.Cancel(Port.Text, Speed.Text).ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Отмена открыти чека: " + str);
                 indList++;
             }
@@ -266,7 +266,7 @@ namespace WFTest
             {
                 // The document number is passed as typed, with no check that it is numeric.
                 str = Printer.Storno(Port.Text, Speed.Text, NumCancelSale.Text).ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Ануляция: " + str);
                 indList++;
             }
@@ -286,27 +286,27 @@ namespace WFTest
                 // last call, "6" with empty text, is logged as the closing. If any step throws,
                 // the later ones are skipped.
                 str = Printer.Text(Port.Text, Speed.Text, "0", "").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка шапка: " + str);
                 indList++;
 
                 str = Printer.Text(Port.Text, Speed.Text, "1", "Строка 1").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 str = Printer.Text(Port.Text, Speed.Text, "1", "Строка 2").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 str = Printer.Text(Port.Text, Speed.Text, "1", "Строка 3").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальная строка: " + str);
                 indList++;
 
                 str = Printer.Text(Port.Text, Speed.Text, "6", "").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Нефискальный чек закрытие: " + str);
                 indList++;
             }
@@ -324,7 +324,7 @@ namespace WFTest
             try
             {
                 str = Printer.Status(Port.Text, Speed.Text).ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Статус: " + str);
                 indList++;
             }
@@ -341,7 +341,7 @@ namespace WFTest
             {
                 // Opening the shift reuses Cash with "0" as both code and amount.
                 str = Printer.Cash(Port.Text, Speed.Text, "0", "0").ToString();
-                lblLog.Text = (string)str;
+                lblLog.Text = str;
                 listBox1.Items.Insert(indList, "Открытие дня: " + str);
                 indList++;
             }
