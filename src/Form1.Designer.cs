@@ -38,7 +38,7 @@ namespace WFTest
             this.lblLog = new System.Windows.Forms.Label();
             this.btnCashIn = new System.Windows.Forms.Button();
             this.btnSale = new System.Windows.Forms.Button();
-            this.btsReturnSale = new System.Windows.Forms.Button();
+            this.btnReturnSale = new System.Windows.Forms.Button();
             this.btnCancelSale = new System.Windows.Forms.Button();
             this.btnPrintText = new System.Windows.Forms.Button();
             this.btnOpenSale = new System.Windows.Forms.Button();
@@ -144,15 +144,15 @@ namespace WFTest
             this.btnSale.UseVisualStyleBackColor = true;
             this.btnSale.Click += new System.EventHandler(this.btnSale_Click);
             // 
-            // btsReturnSale
+            // btnReturnSale
             // 
-            this.btsReturnSale.Location = new System.Drawing.Point(192, 94);
-            this.btsReturnSale.Name = "btsReturnSale";
-            this.btsReturnSale.Size = new System.Drawing.Size(158, 23);
-            this.btsReturnSale.TabIndex = 10;
-            this.btsReturnSale.Text = "Возврат";
-            this.btsReturnSale.UseVisualStyleBackColor = true;
-            this.btsReturnSale.Click += new System.EventHandler(this.btsReturnSale_Click);
+            this.btnReturnSale.Location = new System.Drawing.Point(192, 94);
+            this.btnReturnSale.Name = "btnReturnSale";
+            this.btnReturnSale.Size = new System.Drawing.Size(158, 23);
+            this.btnReturnSale.TabIndex = 10;
+            this.btnReturnSale.Text = "Возврат";
+            this.btnReturnSale.UseVisualStyleBackColor = true;
+            this.btnReturnSale.Click += new System.EventHandler(this.btnReturnSale_Click);
             // 
             // btnCancelSale
             // 
@@ -253,7 +253,7 @@ namespace WFTest
             this.Controls.Add(this.btnOpenSale);
             this.Controls.Add(this.btnPrintText);
             this.Controls.Add(this.btnCancelSale);
-            this.Controls.Add(this.btsReturnSale);
+            this.Controls.Add(this.btnReturnSale);
             this.Controls.Add(this.btnSale);
             this.Controls.Add(this.btnCashIn);
             this.Controls.Add(this.lblLog);
@@ -283,7 +283,7 @@ namespace WFTest
         private System.Windows.Forms.Label lblLog;
         private System.Windows.Forms.Button btnCashIn;
         private System.Windows.Forms.Button btnSale;
-        private System.Windows.Forms.Button btsReturnSale;
+        private System.Windows.Forms.Button btnReturnSale;
         private System.Windows.Forms.Button btnCancelSale;
         private System.Windows.Forms.Button btnPrintText;
         private System.Windows.Forms.Button btnOpenSale;

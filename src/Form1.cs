@@ -200,7 +200,7 @@ namespace WFTest
             }
         }
 
-        private void btsReturnSale_Click(object sender, EventArgs e)
+        private void btnReturnSale_Click(object sender, EventArgs e)
         {
             string str;
             try

@@ -88,7 +88,7 @@ namespace WFTest.Tests
         [Fact]
         public void ReturnClosesItsReceipt()
         {
-            string[] log = Click("btnOpenDay", "btnCashIn", "btsReturnSale", "btnX");
+            string[] log = Click("btnOpenDay", "btnCashIn", "btnReturnSale", "btnX");
             Assert.Equal("Возврат позиция: сумма возврата 10.00", log[2]);
             Assert.Equal("Возврат закрытие: чек возврата №1 закрыт, сумма 10.00", log[3]);
             Assert.Equal("X - отчет: продажи 0.00, возвраты 10.00, в кассе 0.55", log[4]);
@@ -97,7 +97,7 @@ namespace WFTest.Tests
         [Fact]
         public void OpenDocumentStaysOpen()
         {
-            string[] log = Click("btnOpenDay", "btnOpenSale", "btnGetStatus", "btsReturnSale", "btnX");
+            string[] log = Click("btnOpenDay", "btnOpenSale", "btnGetStatus", "btnReturnSale", "btnX");
             Assert.Equal("Статус: смена открыта, открыт чек продажи №1, сумма 4.36", log[2]);
             Assert.Equal("Возврат позиция: Ошибка: открыт чек продажи", log[3]);
             Assert.Equal("Возврат закрытие: Ошибка: оплата меньше суммы чека", log[4]);
