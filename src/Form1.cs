@@ -125,7 +125,7 @@ namespace WFTest
                 listBox1.Items.Insert(indList, "Позиция чека: " + str);
                 indList++;
 
-                // The same item is sent seven times in a row. Each is a separate call with its own
+                // The same item is sent eight times in a row. Each is a separate call with its own
                 // log entry.
                 str = Printer.Sale(Port.Text, Speed.Text, "5", "22222", "A", "100", "1000", "Test Товар 2").ToString();
                 lblLog.Text = str;
